@@ -13,6 +13,15 @@ namespace Batch_Redlines
 			foreach (string line in File.ReadAllLines(args[0]))
 			{
 				string[] fields = line.Split('\t');
+				if (line.Trim().Length == 0)
+				{
+					continue;
+				}
+				if (fields.Length < 5)
+				{
+					Console.WriteLine("Not a document pair (five tab-separated fields): " + line);
+					return 1;
+				}
 				listDocumentPairs.Add(new DocumentPairs(fields[0], fields[1], fields[2], fields[3], fields[4]));
 			}
 

@@ -45,7 +45,7 @@ namespace iManageHandler
 						{
 							bool GetDocPath = true;
 							string linkToAssess = stringReader.ReadLine();
-							if (!(linkToAssess.Contains(@"https://docs.example/work/link/d/")))
+							if (linkToAssess == null || !(linkToAssess.Contains(@"https://docs.example/work/link/d/")))
 							{
 								return false;
 							}
