@@ -43,7 +43,6 @@ namespace iManageHandler
 						line = stringReader.ReadLine();
 						if (line != null)
 						{
-							bool GetDocPath = true;
 							string linkToAssess = stringReader.ReadLine();
 							if (linkToAssess == null || !(linkToAssess.Contains(@"https://docs.example/work/link/d/")))
 							{
